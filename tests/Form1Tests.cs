@@ -45,11 +45,9 @@ namespace WindowsFormsApp1
             Raise(Control<Label>("labelFlie"), "OnDragDrop", Drag(new DataObject(DataFormats.FileDrop, paths)));
         }
 
-        private string File(string name)
+        private void CreateFile(string name)
         {
-            var path = Path.Combine(folder, name);
-            System.IO.File.WriteAllText(path, name);
-            return path;
+            File.WriteAllText(Path.Combine(folder, name), name);
         }
 
         // Clicks 拡張子変更 and closes each box it shows; returns the boxes' titles.
@@ -113,13 +111,13 @@ namespace WindowsFormsApp1
         {
             var other = Path.Combine(folder, "other");
             Directory.CreateDirectory(other);
-            System.IO.File.WriteAllText(Path.Combine(other, "o.txt"), "");
-            File("a.txt");
+            File.WriteAllText(Path.Combine(other, "o.txt"), "");
+            CreateFile("a.txt");
             Drop(other, folder);
             Assert.Equal(folder, Control<Label>("labelFlie").Text);
             Assert.Empty(Change("txt", "md"));
             Assert.Equal(new[] { "a.md" }, Names());
-            Assert.True(System.IO.File.Exists(Path.Combine(other, "o.txt")));
+            Assert.True(File.Exists(Path.Combine(other, "o.txt")));
         }
 
         [Fact]
@@ -139,10 +137,10 @@ namespace WindowsFormsApp1
         [Fact]
         public void Change_RenamesOnlyTheExactExtension()
         {
-            File("a.txt");
-            File("b.TXT");
-            File("c.log");
-            File("d");
+            CreateFile("a.txt");
+            CreateFile("b.TXT");
+            CreateFile("c.log");
+            CreateFile("d");
             Drop(folder);
             Assert.Empty(Change("txt", "md"));
             Assert.Equal(new[] { "a.md", "b.TXT", "c.log", "d" }, Names());
@@ -151,8 +149,8 @@ namespace WindowsFormsApp1
         [Fact]
         public void Change_EmptyFirstBoxPicksFilesWithNoExtension()
         {
-            File("a.txt");
-            File("d");
+            CreateFile("a.txt");
+            CreateFile("d");
             Drop(folder);
             Assert.Empty(Change("", "md"));
             Assert.Equal(new[] { "a.txt", "d.md" }, Names());
@@ -163,12 +161,12 @@ namespace WindowsFormsApp1
         {
             Assert.Equal(new[] { "エラー" }, Change("txt", "md"));
 
-            File("a.txt");
-            File("b.txt");
-            File("c.txt");
+            CreateFile("a.txt");
+            CreateFile("b.txt");
+            CreateFile("c.txt");
             var order = Directory.GetFiles(folder).Select(Path.GetFileName).ToList();
             var taken = Path.ChangeExtension(order[1], ".md");
-            File(taken);
+            CreateFile(taken);
             Drop(folder);
             Assert.Equal(new[] { "エラー" }, Change("txt", "md"));
             var expected = new[] { Path.ChangeExtension(order[0], ".md"), order[1], taken, order[2] }
