@@ -104,7 +104,7 @@ namespace WindowsFormsApp1
                     {
                         // A failure stops the loop, but earlier renames stay done. File.Move
                         // throws if the target name already exists.
-                        string fileNewPath = ChangeFileExtension(file, newExtension);
+                        ChangeFileExtension(file, newExtension);
 
                     }
                 }
